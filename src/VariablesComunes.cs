@@ -1,0 +1,11 @@
+using UnityEngine;
+
+class VariablesComunes : MonoBehaviour
+{
+    private void Awake()
+    {
+    }
+    void Start()
+    {
+    }
+}
