@@ -10,9 +10,14 @@ public class RandomGameObjet : MonoBehaviour {
 
 	public void Generate(){
 		if(gameoBbbb.Length > 0){
+			SetVisible(gameoBbbb[Random.Range(0, gameoBbbb.Length)]);
 		}
 	}
 
 	public void SetVisible(GameObject gameoooo){
+		foreach (GameObject go in gameoBbbb)
+		{
+			go.SetActive(go == gameoooo);
+		}
 	}
 }

@@ -1,0 +1,2 @@
+// Stand-in for the LuftAVDLib namespace, which src/ only imports.
+namespace LuftAVDLib { }

@@ -1,0 +1,2 @@
+// Stand-in for the Mkey namespace, which src/ only imports.
+namespace Mkey { }

@@ -1,0 +1,5 @@
+// Stand-in for UnityEngine.Tilemaps.TileBase, a plain asset.
+namespace UnityEngine.Tilemaps
+{
+    public class TileBase : Object { }
+}
