@@ -23,10 +23,25 @@ namespace UnityEngine
 
         public static void AddLayer(string name, int layer) { LayerMask.Agregar(name, layer); }
 
-        /// <summary>Loads a scene now, as the player does for scene 0.</summary>
-        public static void Load(string scene) { SceneManager.CargarAhora(scene); }
+        /// <summary>Loads a scene now, as the player does for scene 0, and runs its first frame (the Start calls).</summary>
+        public static void Load(string scene)
+        {
+            SceneManager.CargarAhora(scene);
+            RunFrames(1);
+        }
 
         public static string ActiveScene { get { return SceneManager.GetActiveScene().name; } }
+
+        /// <summary>How many scene loads have happened since the last reset.</summary>
+        public static int LoadCount { get { return Motor.cargas; } }
+
+        /// <summary>Runs one frame, and one more when that frame ended in a scene load, so the new scene has started.</summary>
+        public static void Step()
+        {
+            int antes = Motor.cargas;
+            RunFrames(1);
+            if (Motor.cargas != antes) RunFrames(1);
+        }
 
         public static void RunFrames(int frames)
         {
@@ -79,8 +94,9 @@ namespace UnityEngine
         }
 
         /// <summary>
-        /// Calls a public method on every component of the named active object that has it, as a
-        /// UI Button's OnClick would; refused while the object's Button is not interactable.
+        /// Calls a public method on every component of the named active object that has it, else the
+        /// method of that name in its Button's OnClick, as a UI Button would; refused while the
+        /// object's Button is not interactable.
         /// </summary>
         public static bool Press(string objectName, string method, string argument = null)
         {
@@ -99,6 +115,16 @@ namespace UnityEngine
                 object[] args = ps.Length == 0 ? null : new[] { Convertir(argument, ps[0]) };
                 try { m.Invoke(c, args); }
                 catch (TargetInvocationException e) { Motor.Anotar(c.GetType().Name + "." + method, e.InnerException ?? e); }
+            }
+            if (!hecho && boton != null)
+            {
+                // A button whose OnClick calls a method of another object's component.
+                foreach (var llamada in boton.onClick.llamadas.Where(l => l.Method.Name == method).ToList())
+                {
+                    hecho = true;
+                    try { llamada(); }
+                    catch (Exception e) { Motor.Anotar(objectName + "." + method, e is TargetInvocationException t ? t.InnerException : e); }
+                }
             }
             if (!hecho) Console.WriteLine("[press] " + objectName + " has no method " + method);
             return hecho;

@@ -22,6 +22,7 @@ namespace UnityEngine
         internal static readonly List<string> excepciones = new List<string>();
         internal static bool construyendo;
         internal static string escenaPendiente;
+        internal static int cargas;
         static double acumulado;
 
         static readonly Dictionary<(Type, string), MethodInfo> metodos = new Dictionary<(Type, string), MethodInfo>();
@@ -39,6 +40,7 @@ namespace UnityEngine
             excepciones.Clear();
             construyendo = false;
             escenaPendiente = null;
+            cargas = 0;
             acumulado = 0;
         }
 
@@ -188,6 +190,7 @@ namespace UnityEngine
                 if (g.activeInHierarchy) foreach (var c in g.componentes.ToList()) Despertar(c);
             foreach (var g in nuevos)
                 foreach (var c in g.componentes.ToList()) Habilitar(c);
+            cargas++;
             SceneManager.Avisar();
         }
 

@@ -111,6 +111,16 @@ namespace UnityEngine
             return default(T);
         }
 
+        public Component GetComponent(Type type)
+        {
+            return componentes.FirstOrDefault(c => type.IsInstanceOfType(c) && !c.destruido);
+        }
+
+        public T[] GetComponents<T>()
+        {
+            return componentes.Where(c => !c.destruido).OfType<T>().ToArray();
+        }
+
         public T GetComponentInChildren<T>()
         {
             T propio = GetComponent<T>();

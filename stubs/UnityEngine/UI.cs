@@ -1,4 +1,8 @@
-// Stand-in for UnityEngine.UI: Image, Text and Button as plain holders.
+// Stand-in for UnityEngine.UI: Image, Text and Button as plain holders; a Button keeps the calls that
+// its OnClick would make.
+using System;
+using System.Collections.Generic;
+
 namespace UnityEngine.UI
 {
     public class Image : Behaviour
@@ -16,5 +20,13 @@ namespace UnityEngine.UI
     public class Button : Behaviour
     {
         public bool interactable { get; set; } = true;
+        public ButtonClickedEvent onClick { get; } = new ButtonClickedEvent();
+
+        public class ButtonClickedEvent
+        {
+            internal readonly List<Action> llamadas = new List<Action>();
+            public void AddListener(Action call) { llamadas.Add(call); }
+            public void Invoke() { foreach (var c in llamadas.ToArray()) c(); }
+        }
     }
 }
