@@ -165,6 +165,7 @@ namespace UnityEngine
             SceneManager.Reiniciar();
             Application.quitRequested = false;
             Application.persistentDataPath = Path.Combine(Path.GetTempPath(), "juego-futbol-" + Environment.ProcessId);
+            if (Directory.Exists(Application.persistentDataPath)) Directory.Delete(Application.persistentDataPath, true);
             Reiniciando?.Invoke();
         }
 

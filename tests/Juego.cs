@@ -1,0 +1,42 @@
+using System.Linq;
+using PrefsEditor;
+using UnityEngine;
+
+/// <summary>Opens the scenes the example builds and drives them with the example's own commands.</summary>
+static class Juego
+{
+    /// <summary>Resets everything, saves the given prefs, and loads the scene as the player would.</summary>
+    public static void Abrir(string escena, params (string clave, float valor)[] prefs)
+    {
+        Host.Reset();
+        Escenas.Registrar();
+        foreach (var (clave, valor) in prefs) SecurePlayerPrefs.SetFloat(clave, valor);
+        Host.Load(escena);
+    }
+
+    /// <summary>One command line of the example, such as "press UI modeControl" or "run 2".</summary>
+    public static void Cmd(string linea) { Program.Ejecutar(linea.Split(' ')); }
+
+    public static GameObject O(string nombre) { return Host.Find(nombre); }
+
+    public static bool Visible(string nombre) { var o = O(nombre); return o != null && o.activeInHierarchy; }
+
+    public static float P(string clave) { return SecurePlayerPrefs.GetFloat(clave); }
+
+    public static bool B(string clave) { return SecurePlayerPrefs.GetBool(clave); }
+
+    public static string Texto(string nombre) { return O(nombre).GetComponent<TMPro.TextMeshProUGUI>().text; }
+
+    public static GameObject Balon { get { return GameObject.FindGameObjectWithTag("Player"); } }
+
+    public static Vector2 Velocidad { get { return Balon.GetComponent<Rigidbody2D>().velocity; } }
+
+    public static int Anuncios(string llamada) { return GleyMobileAds.Advertisements.Instance.Calls.Count(c => c.StartsWith(llamada)); }
+
+    public static float Mezcla(string nombre) { Armado.Mezclador.GetFloat(nombre, out float v); return v; }
+
+    public const string Arriba = "swipe 540 500 540 1100";
+    public const string Derecha = "swipe 540 500 1000 500";
+    public const string Izquierda = "swipe 540 500 100 500";
+    public const string Abajo = "swipe 540 1000 540 400";
+}
