@@ -199,6 +199,7 @@ public static class Escenas
             spawn.Con<Rigidbody2D>(("gravityScale", 0f));
             var pies = new[] { Pie("PieSolo1", "pie", -15, 110), Pie("PieSolo2", "pie", 15, 140) }
                 .Select(p => p.Con<moverPieSolo>(("VelocidadMov", 25f))).ToArray();
+            Pie("PieDer", "pie", 20, -60).Con<moverPieSolo>(("VelocidadMov", 2f));
             spawn.Con<inioSpanw>(("mP", pies[0]));
             Figura("Flecha1", "lanzar", x: 0, y: -50);
             Figura("Flecha2", "lanzar", x: 0, y: -45);

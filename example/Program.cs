@@ -76,6 +76,8 @@ public static class Program
             if (go.tag != "Untagged") s.Append(" [" + go.tag + "]");
             if (texto != null) s.Append(" \"" + texto + "\"");
             if (boton != null && !boton.interactable) s.Append(" (disabled)");
+            var imagen = go.GetComponent<Image>();
+            if (imagen != null && imagen.fillAmount != 1f) s.Append(string.Format(CultureInfo.InvariantCulture, " fill {0:F2}", imagen.fillAmount));
             s.AppendLine();
         }
         s.AppendLine("prefs:");

@@ -40,3 +40,17 @@ static class Juego
     public const string Izquierda = "swipe 540 500 100 500";
     public const string Abajo = "swipe 540 1000 540 400";
 }
+
+static class Esperas
+{
+    /// <summary>Runs frames until the condition holds, at most the given seconds; true if it held.</summary>
+    public static bool HastaQue(System.Func<bool> condicion, float segundos = 10)
+    {
+        for (int i = 0; i < segundos * 60; i++)
+        {
+            if (condicion()) return true;
+            Host.RunFrames(1);
+        }
+        return condicion();
+    }
+}
