@@ -14,6 +14,14 @@ static class Juego
         Host.Load(escena);
     }
 
+    /// <summary>Starts at the start screen, as the example does, then saves the prefs and presses the scene's button.</summary>
+    public static void AbrirDesdeInicio(string escena, params (string clave, float valor)[] prefs)
+    {
+        Abrir("00inicio");
+        foreach (var (clave, valor) in prefs) SecurePlayerPrefs.SetFloat(clave, valor);
+        Cmd("press UI LoadLevel " + escena);
+    }
+
     /// <summary>One command line of the example, such as "press UI modeControl" or "run 2".</summary>
     public static void Cmd(string linea) { Program.Ejecutar(linea.Split(' ')); }
 

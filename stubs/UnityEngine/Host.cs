@@ -153,12 +153,13 @@ namespace UnityEngine
         public static bool QuitRequested { get { return Application.quitRequested; } }
 
         /// <summary>
-        /// Clears objects, time, input, exceptions, scene handlers, saved prefs (kept in memory only,
-        /// in a folder of its own) and the stand-ins' singletons. Registered scenes and layers stay.
+        /// Clears objects, registered scenes, time, input, exceptions, scene handlers, saved prefs (kept
+        /// in a folder of its own) and the stand-ins' singletons. Added layers stay.
         /// </summary>
         public static void Reset()
         {
             Motor.Reiniciar();
+            SceneManager.escenas.Clear();
             Fisica.Reiniciar();
             Time.Reiniciar();
             Input.Reiniciar();
