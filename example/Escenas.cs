@@ -62,9 +62,12 @@ public static class Escenas
         return b;
     }
 
+    /// <summary>The four pitch colours.</summary>
+    public static readonly Color[] Colores4 = Colores(4);
+
     static void Campo()
     {
-        Figura("Campo", y: 0).Con<CampoColorSelector>(("colors", Colores(4)));
+        Figura("Campo", y: 0).Con<CampoColorSelector>(("colors", Colores4));
     }
 
     // ---- "00inicio": the start screen ----
@@ -371,12 +374,12 @@ public static class Escenas
         }
         var botones = Enumerable.Range(0, 21).Select(i => Boton("Bola" + i.ToString("00"), "Unlock" + i.ToString("00"), i == 0, -50 + i % 7 * 16, 80 - i / 7 * 30)).ToArray();
         var botonesCampo = Enumerable.Range(0, 4).Select(i => Boton("Campo" + i.ToString("00"), "UnlockCampo" + i.ToString("00"), i == 0, -45 + i * 30, -60)).ToArray();
-        GameObject Marca(Button b) => Figura("Marca", padre: b.gameObject, activo: false);
+        GameObject Marca(Button b) => Figura("Marca" + b.name, padre: b.gameObject, activo: false);
         SelectorSpriteUnlock Muestra(Button b)
         {
-            var m = Figura("Muestra", padre: b.gameObject);
+            var m = Figura("Muestra" + b.name, padre: b.gameObject);
             m.Con<BeautifulTransitions.Scripts.Transitions.Components.GameObject.TransitionFade>();
-            return m.Con<SelectorSpriteUnlock>(("particle", Obj("Brillo", padre: m, activo: false)));
+            return m.Con<SelectorSpriteUnlock>(("particle", Obj("Brillo" + b.name, padre: m, activo: false)));
         }
         Fijar(ctrl, ("botones", botones), ("botoneCampo", botonesCampo),
             ("selected", botones.Select(Marca).ToArray()), ("selectedCampo", botonesCampo.Select(Marca).ToArray()),

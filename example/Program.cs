@@ -66,23 +66,26 @@ public static class Program
         string Nivel(string n) => Armado.Mezclador.GetFloat(n, out float v) ? v.ToString(CultureInfo.InvariantCulture) : "-";
         s.AppendLine("music M1 " + Nivel("M1") + "  M4 " + Nivel("M4") + "  dentro " + Nivel("dentro"));
         s.AppendLine("active objects:");
-        foreach (var go in Host.Objects.Where(g => g.activeInHierarchy))
-        {
-            int hondo = 0;
-            for (var t = go.transform.parent; t != null; t = t.parent) hondo++;
-            string texto = go.GetComponent<TMPro.TextMeshProUGUI>()?.text ?? go.GetComponent<Text>()?.text;
-            var boton = go.GetComponent<Button>();
-            s.Append(new string(' ', 2 + 2 * hondo)).Append(go.name);
-            if (go.tag != "Untagged") s.Append(" [" + go.tag + "]");
-            if (texto != null) s.Append(" \"" + texto + "\"");
-            if (boton != null && !boton.interactable) s.Append(" (disabled)");
-            var imagen = go.GetComponent<Image>();
-            if (imagen != null && imagen.fillAmount != 1f) s.Append(string.Format(CultureInfo.InvariantCulture, " fill {0:F2}", imagen.fillAmount));
-            s.AppendLine();
-        }
+        foreach (var raiz in Host.Objects.Where(g => g.transform.parent == null)) Objeto(s, raiz, 1);
         s.AppendLine("prefs:");
         foreach (string kv in PrefsEditor.SecurePlayerPrefs.Todos()) s.AppendLine("  " + kv);
         s.AppendLine("exceptions caught: " + Host.Exceptions.Count);
         return s.ToString();
+    }
+
+    /// <summary>An active object on one line, then its active children one step in.</summary>
+    static void Objeto(System.Text.StringBuilder s, GameObject go, int hondo)
+    {
+        if (!go.activeSelf) return;
+        string texto = go.GetComponent<TMPro.TextMeshProUGUI>()?.text ?? go.GetComponent<Text>()?.text;
+        var boton = go.GetComponent<Button>();
+        s.Append(new string(' ', 2 * hondo)).Append(go.name);
+        if (go.tag != "Untagged") s.Append(" [" + go.tag + "]");
+        if (texto != null) s.Append(" \"" + texto + "\"");
+        if (boton != null && !boton.interactable) s.Append(" (disabled)");
+        var imagen = go.GetComponent<Image>();
+        if (imagen != null && imagen.fillAmount != 1f) s.Append(string.Format(CultureInfo.InvariantCulture, " fill {0:F2}", imagen.fillAmount));
+        s.AppendLine();
+        for (int i = 0; i < go.transform.childCount; i++) Objeto(s, go.transform.GetChild(i).gameObject, hondo + 1);
     }
 }

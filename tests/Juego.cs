@@ -6,19 +6,28 @@ using UnityEngine;
 static class Juego
 {
     /// <summary>Resets everything, saves the given prefs, and loads the scene as the player would.</summary>
-    public static void Abrir(string escena, params (string clave, float valor)[] prefs)
+    public static void Abrir(string escena, params (string clave, object valor)[] prefs)
     {
         Host.Reset();
         Escenas.Registrar();
-        foreach (var (clave, valor) in prefs) SecurePlayerPrefs.SetFloat(clave, valor);
+        Guardar(prefs);
         Host.Load(escena);
     }
 
+    static void Guardar((string clave, object valor)[] prefs)
+    {
+        foreach (var (clave, valor) in prefs)
+        {
+            if (valor is bool b) SecurePlayerPrefs.SetBool(clave, b);
+            else SecurePlayerPrefs.SetFloat(clave, System.Convert.ToSingle(valor));
+        }
+    }
+
     /// <summary>Starts at the start screen, as the example does, then saves the prefs and presses the scene's button.</summary>
-    public static void AbrirDesdeInicio(string escena, params (string clave, float valor)[] prefs)
+    public static void AbrirDesdeInicio(string escena, params (string clave, object valor)[] prefs)
     {
         Abrir("00inicio");
-        foreach (var (clave, valor) in prefs) SecurePlayerPrefs.SetFloat(clave, valor);
+        Guardar(prefs);
         Cmd("press UI LoadLevel " + escena);
     }
 
@@ -34,6 +43,9 @@ static class Juego
     public static bool B(string clave) { return SecurePlayerPrefs.GetBool(clave); }
 
     public static string Texto(string nombre) { return O(nombre).GetComponent<TMPro.TextMeshProUGUI>().text; }
+
+    /// <summary>The text on a button, held by its child.</summary>
+    public static string TextoDe(string boton) { return O(boton).GetComponentInChildren<TMPro.TextMeshProUGUI>().text; }
 
     public static GameObject Balon { get { return GameObject.FindGameObjectWithTag("Player"); } }
 

@@ -177,10 +177,10 @@ public class ModosTests
     [Fact]
     public void PenaltiesKeepTheInspectorTimeLimitAndTheBallStartsTheCamera()
     {
+        cameraFollowInicio.VerPlayer = cameraFollowInicio.moverCam = false;
         Abrir("Nivel04", ("tempGoles", 10));
         Assert.Equal(6f, C<limiteTiempoPenalti>("Tiempo").maxTime);
         Assert.Equal(0f, Balon.transform.position.x);
-        cameraFollowInicio.VerPlayer = cameraFollowInicio.moverCam = false;
         var cam = O("Main Camera").transform;
         Cmd("run 0.5");
         Assert.Equal(0f, cam.position.y);
