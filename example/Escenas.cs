@@ -121,9 +121,9 @@ public static class Escenas
         Obj("Destructor", x: -60, y: -110).Caja(12, 12).gameObject.Con<destruir>();
         Obj("Temporal").Con<DestruirXseg>();
         Obj("Lienzo").Con<Canvas>(("enabled", false)).gameObject.Con<UIActivar>();
-        var roja = Obj("TarjetaAnimada", activo: false);
+        var roja = Obj("TarjetaAnimada");
         roja.Con<emepezaRoja>(("anim", roja.Con<Animation>()));
-        Obj("AnuncioAnimado", activo: false).Con<Animation>().gameObject.Con<ADtoContinue>();
+        Obj("AnuncioAnimado").Con<Animation>().gameObject.Con<ADtoContinue>();
         Obj("Superficie").Con<Gamekit2D.AudioSurface>(("tile", new UnityEngine.Tilemaps.TileBase { name = "cesped" }));
 
         var sigue = cam.gameObject.Con<cameraFollowInicio>(("target", balon), ("came", cam), ("cameOtra", otra),

@@ -43,7 +43,11 @@ namespace GleyMobileAds
             InterstitialClosed?.Invoke("Stand-in");
         }
 
-        public bool IsRewardVideoAvailable() { return iniciado; }
+        public bool IsRewardVideoAvailable()
+        {
+            Anotar("IsRewardVideoAvailable " + iniciado);
+            return iniciado;
+        }
 
         public void ShowRewardedVideo(Action<bool, string> CompleteMethod)
         {
@@ -57,7 +61,12 @@ namespace GleyMobileAds
             Anotar("SetUserConsent " + accept);
         }
 
-        public bool UserConsentWasSet() { return PrefsEditor.SecurePlayerPrefs.HasKey(ClaveConsentimiento); }
+        public bool UserConsentWasSet()
+        {
+            bool guardado = PrefsEditor.SecurePlayerPrefs.HasKey(ClaveConsentimiento);
+            Anotar("UserConsentWasSet " + guardado);
+            return guardado;
+        }
     }
 
     public static class ScreenWriter
