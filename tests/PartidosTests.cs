@@ -1,3 +1,4 @@
+using System.Linq;
 using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
@@ -102,10 +103,12 @@ public class PartidosTests
     public void TimePickupsAddOneTwoAndThreeSeconds(string escena)
     {
         Abrir(escena);
+        var reloj = O("Tiempo").GetComponents<MonoBehaviour>().First(m => m.GetType().GetField("maxTime") != null);
+        float limite = (float)reloj.GetType().GetField("maxTime").GetValue(reloj);
         Cmd("swipe 540 500 100 940");
         Assert.True(HastaQue(() => Texto("Aviso") == "+ 3\"", 2));
         Assert.True(Visible("FondoVerde"));
-        Assert.True(Barra > 1.2f);
+        Assert.InRange(Barra * limite + Time.time, limite + 5.9f, limite + 6.1f);
         Cmd("run 1.1");
         Assert.False(Visible("Aviso"));
     }
