@@ -72,7 +72,10 @@ public class DesbloqueoTests
 
     [Theory]
     [InlineData("Nivel01")]
+    [InlineData("Nivel02")]
+    [InlineData("Nivel03")]
     [InlineData("Nivel04")]
+    [InlineData("Nivel05")]
     public void GameOverAnnouncesTheFirstNewBallOnce(string escena)
     {
         Abrir(escena, ("contGoles", 6));

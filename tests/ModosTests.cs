@@ -79,15 +79,17 @@ public class ModosTests
         cameraFollow.VerPlayer = true;
     }
 
-    [Fact]
-    public void HitFootFallsAlongItsAxisAndShowsItsShadow()
+    [Theory]
+    [InlineData("PieDer", "Sombra", "SombraRotacion", "swipe 540 500 1000 500")]
+    [InlineData("PieInv", "SombraInv", "SombraRotacionInv", "swipe 540 500 740 800")]
+    public void HitFootFallsAlongItsAxisAndShowsItsShadow(string nombre, string sombra, string sombraRotacion, string swipe)
     {
         Abrir("Nivel01");
-        var pie = O("PieDer");
-        Cmd(Derecha);
-        Assert.True(HastaQue(() => Visible("Sombra"), 1));
-        Assert.False(Visible("SombraRotacion"));
-        Assert.False(C<RandomRotation>("PieDer").enabled);
+        var pie = O(nombre);
+        Cmd(swipe);
+        Assert.True(HastaQue(() => Visible(sombra), 1));
+        Assert.False(Visible(sombraRotacion));
+        Assert.False(((Behaviour)pie.GetComponent<RandomRotation>() ?? pie.GetComponent<RandomRotationInv>()).enabled);
         Vector3 antes = pie.transform.position;
         float giro = pie.transform.eulerAngles.z * (float)Math.PI / 180;
         Cmd("run 1");
@@ -96,16 +98,21 @@ public class ModosTests
         Assert.InRange(paso.x - (float)Math.Sin(giro) * 30, -0.5f, 0.5f);
     }
 
-    [Fact]
-    public void RotatorAndItsFootStopWhileTheBallIsInside()
+    [Theory]
+    [InlineData("Rotador", "PieDer", "swipe 540 500 765 1000")]
+    [InlineData("RotadorInv", "PieInv", "swipe 540 500 340 1025")]
+    public void RotatorAndItsFootStopWhileTheBallIsInside(string nombre, string pie, string swipe)
     {
         Abrir("Nivel01");
-        var rotador = C<RandomRotation>("Rotador");
-        Cmd("swipe 540 500 765 1000");
+        var rotador = O(nombre).GetComponents<MonoBehaviour>()[0];
+        var mueve = O(pie).GetComponents<MonoBehaviour>()[1];
+        Assert.True(rotador is RandomRotation || rotador is RandomRotationInv);
+        Assert.True(mueve is moverPie || mueve is moverPieInv);
+        Cmd(swipe);
         Assert.True(HastaQue(() => !rotador.enabled, 2));
-        Assert.False(C<moverPie>("PieDer").enabled);
+        Assert.False(mueve.enabled);
         Assert.True(HastaQue(() => rotador.enabled, 1));
-        Assert.True(C<moverPie>("PieDer").enabled);
+        Assert.True(mueve.enabled);
     }
 
     [Fact]
@@ -181,9 +188,12 @@ public class ModosTests
         Abrir("Nivel04", ("tempGoles", 10));
         Assert.Equal(6f, C<limiteTiempoPenalti>("Tiempo").maxTime);
         Assert.Equal(0f, Balon.transform.position.x);
+        float pie = O("PieDer").transform.eulerAngles.z, pieInv = O("PieInv").transform.eulerAngles.z;
         var cam = O("Main Camera").transform;
         Cmd("run 0.5");
         Assert.Equal(0f, cam.position.y);
+        Assert.InRange(O("PieDer").transform.eulerAngles.z - pie, 17f, 18f);
+        Assert.InRange(O("PieInv").transform.eulerAngles.z - pieInv, -18f, -17f);
         Cmd(Arriba);
         Cmd("run 0.3");
         Assert.True(cameraFollowInicio.moverCam);
