@@ -321,17 +321,21 @@ public static class Escenas
             ("BestScoreImage", mejor), ("timpo", timer), ("GolesFinal", golesFinal), ("GolesFinalGO", golesFinal.gameObject),
             ("TarjetaRojaAni", rojaAni), ("TarjetaRoja", roja)
         };
+        MonoBehaviour gestor;
         if (modo == Modo.Tiro)
-            ui.Con<MioManagerUIshoot>(camposUI.Append(("cameraFollow", cam.gameObject.Con<cameraFollowShoot>(("target", balon), ("came", cam), ("cameOtra", otra),
+            gestor = ui.Con<MioManagerUIshoot>(camposUI.Append(("cameraFollow", cam.gameObject.Con<cameraFollowShoot>(("target", balon), ("came", cam), ("cameOtra", otra),
                 ("minCamPos", new Vector2(0, -10)), ("maxCamPos", new Vector2(0, 10)), ("minCamPos2", new Vector2(-20, -30)), ("maxCamPos2", new Vector2(20, 30)),
                 ("trackingSpeed", 0.3f), ("orto", 140), ("orto2", 120)))).ToArray());
-        else if (modo == Modo.Penaltis) ui.Con<MioManagerUIpenalties>(camposUI);
-        else if (modo == Modo.Tanda) ui.Con<MioManagerUIShootSolo>(camposUI);
+        else if (modo == Modo.Penaltis) gestor = ui.Con<MioManagerUIpenalties>(camposUI);
+        else if (modo == Modo.Tanda) gestor = ui.Con<MioManagerUIShootSolo>(camposUI);
         else
-            ui.Con<MioManagerUI>(camposUI.Append(("targetEliminar", Figura("ObjetivoJuego", x: 0, y: 40)))
+            gestor = ui.Con<MioManagerUI>(camposUI.Append(("targetEliminar", Figura("ObjetivoJuego", x: 0, y: 40)))
                 .Append(("cameraFollow", cam.gameObject.Con<cameraFollow>(("target", balon), ("came", cam), ("cameOtra", otra),
                 ("minCamPos", new Vector2(0, -10)), ("maxCamPos", new Vector2(0, 10)), ("minCamPos2", new Vector2(-20, -30)), ("maxCamPos2", new Vector2(20, 30)),
                 ("trackingSpeed", 0.3f)))).ToArray());
+        // Buttons whose OnClick also calls the manager.
+        continuar.GetComponent<Button>().Al(gestor, "RestarCONTINUE");
+        botonPausa.Con<Button>().Al(gestor, "pauseControl");
 
         // The swipe controller and the ball's script.
         if (modo == Modo.Tanda) Obj("Swipe").Con<MiFingerShootSolo>(("player", balon), ("velocidad", 12));
@@ -369,8 +373,7 @@ public static class Escenas
         {
             var b = Obj(nombre, x: x, y: y).Con<Button>(("interactable", activo));
             Texto("Texto", b.gameObject);
-            b.onClick.AddListener((Action)Delegate.CreateDelegate(typeof(Action), ctrl, metodo));
-            return b;
+            return b.Al(ctrl, metodo);
         }
         var botones = Enumerable.Range(0, 21).Select(i => Boton("Bola" + i.ToString("00"), "Unlock" + i.ToString("00"), i == 0, -50 + i % 7 * 16, 80 - i / 7 * 30)).ToArray();
         var botonesCampo = Enumerable.Range(0, 4).Select(i => Boton("Campo" + i.ToString("00"), "UnlockCampo" + i.ToString("00"), i == 0, -45 + i * 30, -60)).ToArray();

@@ -142,7 +142,7 @@ public class PartidosTests
         Assert.True(Visible("MejorMarca"));
         Assert.True(Visible("Continuar"));
         Assert.Equal(1, P("continuado"));
-        Cmd("press UI RestarCONTINUE");
+        Cmd("press Continuar RestarCONTINUE");
         Assert.Equal(3, P("NIVEL"));
         Cmd(Derecha);
         Assert.True(HastaQue(() => FinDePartida, 5));
@@ -176,7 +176,7 @@ public class PartidosTests
     {
         Abrir(escena);
         Cmd("run 1");
-        Cmd("press UI pauseControl");
+        Cmd("press BotonPausa pauseControl");
         Assert.True(Visible("PanelPausa"));
         Assert.False(Visible("Panel"));
         float barra = Barra;
