@@ -17,7 +17,6 @@ namespace UnityEngine
         public static float time { get { return (float)tiempo; } }
         public static float unscaledTime { get { return (float)tiempoReal; } }
         public static int frameCount { get; internal set; }
-        public static float fixedDeltaTime { get { return (float)Motor.PasoFijo; } }
 
         /// <summary>The fixed step inside FixedUpdate, the scaled frame time elsewhere.</summary>
         public static float deltaTime
@@ -175,8 +174,6 @@ namespace UnityEngine
     public class ParticleSystem : Component
     {
         Color color = Color.white;
-
-        public Color colorInicial { get { return color; } }
 
         public MainModule main { get { return new MainModule(this); } }
 

@@ -67,7 +67,6 @@ namespace UnityEngine
     {
         public Collider2D collider { get; internal set; }
         public GameObject gameObject { get { return collider.gameObject; } }
-        public Transform transform { get { return collider.transform; } }
     }
 
     public struct RaycastHit2D
@@ -89,9 +88,6 @@ namespace UnityEngine
         public static int NameToLayer(string layerName) { return capas.TryGetValue(layerName, out int c) ? c : -1; }
 
         internal static void Agregar(string nombre, int capa) { capas[nombre] = capa; }
-
-        public static implicit operator int(LayerMask m) { return m.value; }
-        public static implicit operator LayerMask(int v) { return new LayerMask { value = v }; }
     }
 
     public static class Physics2D

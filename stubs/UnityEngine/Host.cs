@@ -19,8 +19,6 @@ namespace UnityEngine
             SceneManager.escenas.Add((name, build));
         }
 
-        public static IEnumerable<string> Scenes { get { return SceneManager.escenas.Select(e => e.nombre); } }
-
         public static void AddLayer(string name, int layer) { LayerMask.Agregar(name, layer); }
 
         /// <summary>Loads a scene now, as the player does for scene 0, and runs its first frame (the Start calls).</summary>

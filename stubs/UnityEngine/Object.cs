@@ -185,11 +185,6 @@ namespace UnityEngine
             if (Motor.Avanzar(c)) Motor.corrutinas.Add(c);
             return c;
         }
-
-        public void StopAllCoroutines()
-        {
-            Motor.corrutinas.RemoveAll(c => c.dueno == this);
-        }
     }
 
     public class YieldInstruction { }
