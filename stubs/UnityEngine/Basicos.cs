@@ -58,7 +58,7 @@ namespace UnityEngine
 
         public static string version { get; set; } = "1.0";
         public static int targetFrameRate { get; set; } = -1;
-        public static bool quitRequested { get; internal set; }
+        internal static bool quitRequested;
 
         /// <summary>Where saved data lives: $PERSISTENT_DATA_PATH, else a folder in the user's data.</summary>
         public static string persistentDataPath
