@@ -235,6 +235,7 @@ public static class Escenas
         if (principal) Obj("CambioCamara", x: -40, y: -90).Caja(20, 10).gameObject.Con<CambioCamara>(("TARGET", Figura("Marcador", x: -40, y: -80)));
 
         // The glove's script.
+        (string, object)[] camposGuante = { ("delta", 10f), ("targetP", balon), ("minCamPos", minG), ("maxCamPos", maxG), ("trackingSpeed", 0.3f) };
         if (modo == Modo.Penaltis) guante.Con<moverGuantePenalties>(("delta", 10f), ("targetP", balon));
         else if (modo == Modo.Tanda)
         {
@@ -242,17 +243,16 @@ public static class Escenas
             var pad = Obj("Propulsor", x: 25, y: -85);
             pad.Caja(10, 10);
             pad.Con<Polycrime.PropulsionPad>(("target", meta.transform));
-            guante.Con<moverGuanteShootSolo>(("delta", 10f), ("targetP", balon), ("minCamPos", minG), ("maxCamPos", maxG), ("trackingSpeed", 0.3f),
-                ("velocidad", new[] { pad }));
+            guante.Con<moverGuanteShootSolo>(camposGuante.Append(("velocidad", new[] { pad })).ToArray());
         }
         else if (modo == Modo.Tiro)
         {
-            guante.Con<moverGuanteShoot>(("delta", 10f), ("targetP", balon), ("minCamPos", minG), ("maxCamPos", maxG), ("trackingSpeed", 0.3f));
+            guante.Con<moverGuanteShoot>(camposGuante);
             Obj("AreaPequena", x: 0, y: 60).Caja(50, 30).gameObject.Con<areaPequenaShoot>();
         }
         else
         {
-            guante.Con<moverGuante>(("delta", 10f), ("targetP", balon), ("minCamPos", minG), ("maxCamPos", maxG), ("trackingSpeed", 0.3f));
+            guante.Con<moverGuante>(camposGuante);
             Obj("AreaPequena", x: 0, y: 60).Caja(50, 30).gameObject.Con<areaPequena>();
         }
 
@@ -321,18 +321,21 @@ public static class Escenas
             ("BestScoreImage", mejor), ("timpo", timer), ("GolesFinal", golesFinal), ("GolesFinalGO", golesFinal.gameObject),
             ("TarjetaRojaAni", rojaAni), ("TarjetaRoja", roja)
         };
+        // The camera's script, whichever the mode has, follows the ball within the same bounds.
+        (string, object)[] camposCamara =
+        {
+            ("target", balon), ("came", cam), ("cameOtra", otra), ("minCamPos", new Vector2(0, -10)), ("maxCamPos", new Vector2(0, 10)),
+            ("minCamPos2", new Vector2(-20, -30)), ("maxCamPos2", new Vector2(20, 30)), ("trackingSpeed", 0.3f)
+        };
         MonoBehaviour gestor;
         if (modo == Modo.Tiro)
-            gestor = ui.Con<MioManagerUIshoot>(camposUI.Append(("cameraFollow", cam.gameObject.Con<cameraFollowShoot>(("target", balon), ("came", cam), ("cameOtra", otra),
-                ("minCamPos", new Vector2(0, -10)), ("maxCamPos", new Vector2(0, 10)), ("minCamPos2", new Vector2(-20, -30)), ("maxCamPos2", new Vector2(20, 30)),
-                ("trackingSpeed", 0.3f), ("orto", 140), ("orto2", 120)))).ToArray());
+            gestor = ui.Con<MioManagerUIshoot>(camposUI.Append(("cameraFollow",
+                cam.gameObject.Con<cameraFollowShoot>(camposCamara.Append(("orto", 140)).Append(("orto2", 120)).ToArray()))).ToArray());
         else if (modo == Modo.Penaltis) gestor = ui.Con<MioManagerUIpenalties>(camposUI);
         else if (modo == Modo.Tanda) gestor = ui.Con<MioManagerUIShootSolo>(camposUI);
         else
             gestor = ui.Con<MioManagerUI>(camposUI.Append(("targetEliminar", Figura("ObjetivoJuego", x: 0, y: 40)))
-                .Append(("cameraFollow", cam.gameObject.Con<cameraFollow>(("target", balon), ("came", cam), ("cameOtra", otra),
-                ("minCamPos", new Vector2(0, -10)), ("maxCamPos", new Vector2(0, 10)), ("minCamPos2", new Vector2(-20, -30)), ("maxCamPos2", new Vector2(20, 30)),
-                ("trackingSpeed", 0.3f)))).ToArray());
+                .Append(("cameraFollow", cam.gameObject.Con<cameraFollow>(camposCamara))).ToArray());
         // Buttons whose OnClick also calls the manager.
         continuar.GetComponent<Button>().Al(gestor, "RestarCONTINUE");
         botonPausa.Con<Button>().Al(gestor, "pauseControl");
@@ -343,9 +346,7 @@ public static class Escenas
         var guantes = Sprites("guante", 2);
         if (modo == Modo.Penaltis)
         {
-            var sigue = cam.gameObject.Con<cameraFollowInicio>(("target", balon), ("came", cam), ("cameOtra", otra),
-                ("minCamPos", new Vector2(0, -10)), ("maxCamPos", new Vector2(0, 10)), ("minCamPos2", new Vector2(-20, -30)), ("maxCamPos2", new Vector2(20, 30)),
-                ("trackingSpeed", 0.3f), ("ortho1", 120f), ("ortho2", 130f));
+            var sigue = cam.gameObject.Con<cameraFollowInicio>(camposCamara.Append(("ortho1", 120f)).Append(("ortho2", 130f)).ToArray());
             balon.Con<ControlPlayerPenalties>(("anun", anun), ("velocidad", 80), ("fingerGO", dedo), ("camFollow", sigue),
                 ("guante", guante.GetComponent<SpriteRenderer>()), ("guantes", guantes));
         }
