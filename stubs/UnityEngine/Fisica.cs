@@ -178,6 +178,7 @@ namespace UnityEngine
             }
 
             var lista = Colliders();
+            var cuerpo = lista.Select(c => c.attachedRigidbody).ToList();
             var ahora = new HashSet<(Collider2D, Collider2D)>();
             for (int i = 0; i < lista.Count; i++)
             {
@@ -185,7 +186,7 @@ namespace UnityEngine
                 {
                     Collider2D a = lista[i], b = lista[j];
                     if (a.gameObject == b.gameObject) continue;
-                    Rigidbody2D ra = a.attachedRigidbody, rb = b.attachedRigidbody;
+                    Rigidbody2D ra = cuerpo[i], rb = cuerpo[j];
                     if ((ra == null && rb == null) || ra == rb) continue;
                     if (Solapan(a, b)) ahora.Add((a, b));
                 }
