@@ -86,8 +86,8 @@ public static class Escenas
         var pausaInicio = Obj("PausaInicio", "ShowOnPause", ui);
         var play = Obj("Play", padre: ui);
         var modos = Obj("Modos", padre: ui);
-        foreach (var n in Niveles) Obj("Modo" + n, padre: modos).Con<Button>();
-        Obj("BotonDesbloqueo", padre: ui).Con<Button>();
+        foreach (var n in Niveles) Obj("Modo" + n, padre: modos);
+        Obj("BotonDesbloqueo", padre: ui);
         var menuPausa = Obj("MenuPausa", padre: ui, activo: false);
         var textos = new[] { "MejorNivel01", "MejorNivel02", "MejorNivel03", "MejorNivel04", "MejorNivel05" }.Select(n => Texto(n, ui)).ToArray();
         ui.Con<UIManagerInicio>();
@@ -113,7 +113,7 @@ public static class Escenas
         chispas.Con<RandomColorParticle>(("colors", Colores(3)));
         var variantes = Obj("Variantes");
         variantes.Con<RandomGameObjet>(("gameoBbbb", new[] { "A", "B", "C" }.Select(n => Figura("Variante" + n, padre: variantes)).ToArray()));
-        Obj("Globo").Con<Rigidbody>().gameObject.Con<Drifter>();
+        Figura("Globo").Con<Rigidbody>().gameObject.Con<Drifter>();
         var guante = Figura("GuanteAI", x: 40, y: 60);
         guante.Con<Rigidbody2D>(("gravityScale", 0f));
         guante.Con<guanteAI>(("walkSpeed", 2f));
@@ -289,7 +289,7 @@ public static class Escenas
         var rojaAni = Figura("TarjetaRojaAni", padre: ui);
         var panel = Obj("Panel", padre: ui);
         var pausa = Obj("PanelPausa", padre: ui, activo: false);
-        Figura("Amarilla", "uiAmarilla", ui);
+        if (modo != Modo.Penaltis) Figura("Amarilla", "uiAmarilla", ui);
         var goles = Texto("Goles", ui);
         goles.gameObject.Con<verGoles>(("TextPro", goles));
         var fondoGoles = Figura("FondoGoles", padre: ui);

@@ -73,7 +73,10 @@ public static class Program
         return s.ToString();
     }
 
-    /// <summary>An active object on one line, then its active children one step in.</summary>
+    /// <summary>
+    /// An active object on one line, with what the screen shows of it (a sprite's place, turn, picture
+    /// and colour, an image's colour; the main camera's place and size), then its active children one step in.
+    /// </summary>
     static void Objeto(System.Text.StringBuilder s, GameObject go, int hondo)
     {
         if (!go.activeSelf) return;
@@ -83,7 +86,20 @@ public static class Program
         if (go.tag != "Untagged") s.Append(" [" + go.tag + "]");
         if (texto != null) s.Append(" \"" + texto + "\"");
         if (boton != null && !boton.interactable) s.Append(" (disabled)");
+        var figura = go.GetComponent<SpriteRenderer>();
+        if (figura != null)
+        {
+            s.Append(" at " + (Vector2)go.transform.position);
+            float giro = go.transform.eulerAngles.z;
+            if (giro != 0) s.Append(string.Format(CultureInfo.InvariantCulture, " turn {0:F2}", giro));
+            if (figura.sprite != null) s.Append(" sprite " + figura.sprite.name);
+            if (figura.color != Color.white) s.Append(" colour " + figura.color);
+        }
+        var camara = go.GetComponent<Camera>();
+        if (camara != null && camara == Camera.main)
+            s.Append(string.Format(CultureInfo.InvariantCulture, " at {0} size {1:F2}", (Vector2)go.transform.position, camara.orthographicSize));
         var imagen = go.GetComponent<Image>();
+        if (imagen != null && imagen.color != Color.white) s.Append(" colour " + imagen.color);
         if (imagen != null && imagen.fillAmount != 1f) s.Append(string.Format(CultureInfo.InvariantCulture, " fill {0:F2}", imagen.fillAmount));
         s.AppendLine();
         for (int i = 0; i < go.transform.childCount; i++) Objeto(s, go.transform.GetChild(i).gameObject, hondo + 1);

@@ -20,7 +20,9 @@ public class EjemploTests
         finally { Console.SetOut(antes); }
         string[] vistas = salida.ToString().Split("== scene ");
         Assert.Equal(4, vistas.Length);
+        Assert.Contains("[sound] SOgol", vistas[0]);
         Assert.StartsWith("Nivel01", vistas[1]);
+        Assert.Matches(@"Main Camera \[MainCamera\] at \(0\.00, -?\d+\.\d\d\) size 1\d\d\.\d\d", vistas[1]);
         Assert.Contains("tempGoles = 1", vistas[1]);
         Assert.Matches(@"ball at \(-?4\.00, -60\.00\)", vistas[2]);
         Assert.Contains("    GameOver", vistas[3]);

@@ -150,6 +150,9 @@ public class PartidosTests
         Assert.False(Visible("Continuar"));
         Assert.Equal(0, P("NIVEL"));
         Assert.Equal(0, P("continuado"));
+        int cargas = Host.LoadCount;
+        Cmd("press Continuar RestarCONTINUE");
+        Assert.Equal(cargas, Host.LoadCount);
     }
 
     [Fact]

@@ -166,9 +166,12 @@ namespace UnityEngine
     public class AudioSource : Behaviour
     {
         public bool isPlaying { get; private set; }
-        public int vecesPlay { get; private set; }
 
-        public void Play() { isPlaying = true; vecesPlay++; }
+        public void Play()
+        {
+            isPlaying = true;
+            Console.WriteLine("[sound] " + name);
+        }
     }
 
     public class ParticleSystem : Component

@@ -98,7 +98,7 @@ namespace UnityEngine
         /// </summary>
         public static bool Press(string objectName, string method, string argument = null)
         {
-            GameObject go = Find(objectName);
+            GameObject go = Motor.objetos.FirstOrDefault(g => g.name == objectName && g.activeInHierarchy);
             if (go == null) { Console.WriteLine("[press] no active object " + objectName); return false; }
             var boton = go.GetComponent<UI.Button>();
             if (boton != null && !boton.interactable) { Console.WriteLine("[press] " + objectName + " is not interactable"); return false; }
