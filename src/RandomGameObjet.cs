@@ -15,8 +15,7 @@ public class RandomGameObjet : MonoBehaviour {
 	}
 
 	public void SetVisible(GameObject gameoooo){
-		foreach (GameObject go in gameoBbbb)
-		{
+		foreach(GameObject go in gameoBbbb){
 			go.SetActive(go == gameoooo);
 		}
 	}

@@ -7,20 +7,18 @@ using UnityEngine;
 
 namespace DigitalRubyShared
 {
-    public enum GestureRecognizerState { Possible, Began, Executing, Ended, EndPending, Failed }
+    public enum GestureRecognizerState { Possible, Ended, Failed }
 
-    public enum SwipeGestureRecognizerDirection { Left, Right, Down, Up, Any }
+    public enum SwipeGestureRecognizerDirection { Any }
 
-    public enum SwipeGestureRecognizerEndMode { EndImmediately, EndContinusously, EndWhenTouchEnds }
+    /// <summary>src/ only hands its Inspector value on; the stand-in ends every swipe when the touch ends.</summary>
+    public enum SwipeGestureRecognizerEndMode { }
 
     public class GestureTouch
     {
         public int Id { get; internal set; }
-        public float X { get; internal set; }
-        public float Y { get; internal set; }
+        internal float X, Y;
     }
-
-    public delegate void GestureRecognizerStateUpdatedDelegate(GestureRecognizer gesture);
 
     public class GestureRecognizer
     {
@@ -33,7 +31,7 @@ namespace DigitalRubyShared
         public float StartFocusY { get; protected set; }
         public ICollection<GestureTouch> CurrentTrackedTouches { get { return seguidos; } }
 
-        public event GestureRecognizerStateUpdatedDelegate StateUpdated;
+        public event Action<GestureRecognizer> StateUpdated;
 
         protected void CambiarEstado(GestureRecognizerState estado)
         {
@@ -49,7 +47,7 @@ namespace DigitalRubyShared
     public class SwipeGestureRecognizer : GestureRecognizer
     {
         /// <summary>The shortest move, in pixels, that counts as a swipe.</summary>
-        public float MinimumDistancePixels = 40f;
+        const float distanciaMinima = 40f;
 
         float inicio;
 
@@ -81,7 +79,7 @@ namespace DigitalRubyShared
             Mover(t, tiempo);
             seguidos.Clear();
             float dx = FocusX - StartFocusX, dy = FocusY - StartFocusY;
-            if (Math.Sqrt(dx * dx + dy * dy) < MinimumDistancePixels || !EnDireccion(dx, dy))
+            if (Math.Sqrt(dx * dx + dy * dy) < distanciaMinima)
             {
                 CambiarEstado(GestureRecognizerState.Failed);
                 return;
@@ -90,18 +88,6 @@ namespace DigitalRubyShared
             VelocityX = dx / dt;
             VelocityY = dy / dt;
             CambiarEstado(GestureRecognizerState.Ended);
-        }
-
-        bool EnDireccion(float dx, float dy)
-        {
-            switch (Direction)
-            {
-                case SwipeGestureRecognizerDirection.Left: return dx < 0 && Math.Abs(dx) >= Math.Abs(dy);
-                case SwipeGestureRecognizerDirection.Right: return dx > 0 && Math.Abs(dx) >= Math.Abs(dy);
-                case SwipeGestureRecognizerDirection.Down: return dy < 0 && Math.Abs(dy) >= Math.Abs(dx);
-                case SwipeGestureRecognizerDirection.Up: return dy > 0 && Math.Abs(dy) >= Math.Abs(dx);
-                default: return true;
-            }
         }
     }
 

@@ -15,8 +15,6 @@ namespace MEC
 
         static Timing() { Host.Reiniciando += () => rutinas = new List<IEnumerator<float>>(); }
 
-        public static float LocalTime { get { return Time.time; } }
-
         /// <summary>Runs the coroutine to its first yield now, then once a frame when its time comes.</summary>
         public static CoroutineHandle RunCoroutine(IEnumerator<float> coroutine)
         {
@@ -24,7 +22,7 @@ namespace MEC
             return new CoroutineHandle();
         }
 
-        public static float WaitForSeconds(float waitTime) { return LocalTime + waitTime; }
+        public static float WaitForSeconds(float waitTime) { return Time.time + waitTime; }
 
         static bool Avanzar(IEnumerator<float> r)
         {

@@ -16,7 +16,6 @@ namespace UnityEngine
         public static float timeScale { get; set; } = 1f;
         public static float time { get { return (float)tiempo; } }
         public static float unscaledTime { get { return (float)tiempoReal; } }
-        public static int frameCount { get; internal set; }
 
         /// <summary>The fixed step inside FixedUpdate, the scaled frame time elsewhere.</summary>
         public static float deltaTime
@@ -24,10 +23,10 @@ namespace UnityEngine
             get { return enPasoFijo ? (float)Motor.PasoFijo : (float)(Motor.Cuadro * timeScale); }
         }
 
-        internal static void Reiniciar() { tiempo = tiempoReal = 0; frameCount = 0; timeScale = 1f; enPasoFijo = false; }
+        internal static void Reiniciar() { tiempo = tiempoReal = 0; timeScale = 1f; enPasoFijo = false; }
     }
 
-    public enum KeyCode { None = 0, Backspace = 8, Tab = 9, Return = 13, Escape = 27, Space = 32, A = 97, Menu = 319 }
+    public enum KeyCode { None = 0, Escape = 27 }
 
     public static class Input
     {

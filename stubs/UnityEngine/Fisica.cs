@@ -24,7 +24,6 @@ namespace UnityEngine
     public class Collider2D : Behaviour
     {
         public bool isTrigger { get; set; }
-        public Vector2 offset { get; set; }
 
         public Rigidbody2D attachedRigidbody
         {
@@ -45,7 +44,7 @@ namespace UnityEngine
         internal void Limites(out Vector2 centro, out Vector2 medio)
         {
             Vector3 s = transform.lossyScale;
-            centro = (Vector2)transform.position + new Vector2(offset.x * s.x, offset.y * s.y);
+            centro = transform.position;
             Vector2 m = Medio;
             medio = new Vector2(Math.Abs(m.x * s.x), Math.Abs(m.y * s.y));
         }
@@ -82,8 +81,6 @@ namespace UnityEngine
         {
             { "Default", 0 }, { "TransparentFX", 1 }, { "Ignore Raycast", 2 }, { "Water", 4 }, { "UI", 5 }
         };
-
-        public int value;
 
         public static int NameToLayer(string layerName) { return capas.TryGetValue(layerName, out int c) ? c : -1; }
 

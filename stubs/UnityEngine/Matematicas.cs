@@ -42,7 +42,6 @@ namespace UnityEngine
 
         public static Vector3 zero { get { return new Vector3(0, 0, 0); } }
         public static Vector3 one { get { return new Vector3(1, 1, 1); } }
-        public static Vector3 up { get { return new Vector3(0, 1, 0); } }
         public static Vector3 down { get { return new Vector3(0, -1, 0); } }
 
         public float magnitude { get { return (float)Math.Sqrt(x * x + y * y + z * z); } }
@@ -103,35 +102,36 @@ namespace UnityEngine
         }
 
         /// <summary>
-        /// Eases current toward target as a critically damped spring whose smoothTime is the time it
-        /// takes to close most of the gap; currentVelocity carries the spring's speed between calls.
+        /// Eases current toward target: a spring with no bounce, worked out exactly over this frame's
+        /// time, that closes about nine tenths of a gap in smoothTime. currentVelocity carries its speed
+        /// from one call to the next. It stops at the target rather than pass it; a smoothTime of 0
+        /// gets there at once.
         /// </summary>
         public static float SmoothDamp(float current, float target, ref float currentVelocity, float smoothTime)
         {
-            float dt = Time.deltaTime;
-            smoothTime = Math.Max(0.0001f, smoothTime);
-            float omega = 2f / smoothTime;
-            float x = omega * dt;
-            float decay = 1f / (1f + x + 0.48f * x * x + 0.235f * x * x * x);
-            float gap = current - target;
-            float temp = (currentVelocity + omega * gap) * dt;
-            currentVelocity = (currentVelocity - omega * temp) * decay;
-            float result = target + (gap + temp) * decay;
-            // Never past the target.
-            if ((target - current > 0f) == (result > target))
+            if (smoothTime <= 0f)
             {
-                result = target;
-                currentVelocity = dt > 0 ? (result - target) / dt : 0f;
+                currentVelocity = 0f;
+                return target;
             }
-            return result;
+            // gap(t) = (gap + k t) e^(-w t) and speed(t) = (speed - w k t) e^(-w t), with k = speed + w gap.
+            double w = 4.0 / smoothTime, t = Time.deltaTime, caida = Math.Exp(-w * t);
+            double hueco = current - target, k = currentVelocity + w * hueco;
+            double nuevoHueco = (hueco + k * t) * caida;
+            double velocidad = (currentVelocity - w * k * t) * caida;
+            if (nuevoHueco * hueco < 0)
+            {
+                nuevoHueco = 0;
+                velocidad = 0;
+            }
+            currentVelocity = (float)velocidad;
+            return (float)(target + nuevoHueco);
         }
     }
 
     public static class Random
     {
         static System.Random generador = new System.Random();
-
-        public static void InitState(int seed) { generador = new System.Random(seed); }
 
         /// <summary>An int from min up to, but not including, max (min itself when max is not above it).</summary>
         public static int Range(int min, int max) { return max <= min ? min : generador.Next(min, max); }

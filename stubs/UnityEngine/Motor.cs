@@ -175,12 +175,12 @@ namespace UnityEngine
 
         // ---- scenes ----
 
-        internal static void CargarEscena(string nombre, int indice, Action construir)
+        internal static void CargarEscena(string nombre, Action construir)
         {
             escenaPendiente = null;
             foreach (var go in objetos.Where(g => g.transform.parent == null && !g.persistente).ToList()) DestruirYa(go);
             porDestruir.RemoveAll(o => o.destruido);
-            SceneManager.activa = new Scene(nombre, indice);
+            SceneManager.activa = new Scene(nombre);
             long desde = siguienteOrden;
             construyendo = true;
             try { construir(); }
@@ -226,7 +226,6 @@ namespace UnityEngine
             double dt = Cuadro * Time.timeScale;
             Time.tiempo += dt;
             Time.tiempoReal += Cuadro;
-            Time.frameCount++;
 
             foreach (var m in Activos())
             {

@@ -5,13 +5,12 @@ using System.Collections.Generic;
 
 namespace UnityEngine.SceneManagement
 {
-    public enum LoadSceneMode { Single, Additive }
+    public enum LoadSceneMode { Single }
 
     public struct Scene
     {
-        internal Scene(string name, int buildIndex) { this.name = name; this.buildIndex = buildIndex; }
+        internal Scene(string name) { this.name = name; }
         public string name { get; }
-        public int buildIndex { get; }
     }
 
     public static class SceneManager
@@ -40,7 +39,7 @@ namespace UnityEngine.SceneManagement
             int i = escenas.FindIndex(e => e.nombre == nombre);
             if (i < 0) throw new ArgumentException("Scene '" + nombre + "' is not in the build");
             Console.WriteLine("[scene] " + nombre);
-            Motor.CargarEscena(nombre, i, escenas[i].construir);
+            Motor.CargarEscena(nombre, escenas[i].construir);
         }
 
         internal static void Avisar()

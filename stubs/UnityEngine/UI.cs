@@ -26,7 +26,6 @@ namespace UnityEngine.UI
         {
             internal readonly List<Action> llamadas = new List<Action>();
             public void AddListener(Action call) { llamadas.Add(call); }
-            public void Invoke() { foreach (var c in llamadas.ToArray()) c(); }
         }
     }
 }
