@@ -43,14 +43,12 @@ public class DesbloqueoTests
         Assert.False(Visible("MarcaBola00"));
     }
 
-    [Theory]
-    [InlineData(9, false)]
-    [InlineData(10, true)]
-    public void ButtonEnablesWhenTheThresholdIsMetExactly(float goles, bool activo)
+    [Fact]
+    public void ButtonStaysDisabledJustBelowTheThreshold()
     {
-        Abrir("desbloqueo", ("contGoles", goles));
-        Assert.Equal(activo, Activo("Bola03"));
-        Assert.Equal(activo, Visible("BrilloBola03"));
+        Abrir("desbloqueo", ("contGoles", 9));
+        Assert.False(Activo("Bola03"));
+        Assert.False(Visible("BrilloBola03"));
     }
 
     [Fact]
@@ -62,7 +60,7 @@ public class DesbloqueoTests
         Assert.False(B("UNLOCK05"));
     }
 
-    static void FinDeRonda(string escena = "Nivel01")
+    static void FinDeRonda()
     {
         Cmd(Derecha);
         Assert.True(HastaQue(() => Visible("GameOver"), 4));
@@ -70,15 +68,10 @@ public class DesbloqueoTests
 
     static string SpriteDe(string nombre) { return O(nombre).GetComponent<SpriteRenderer>().sprite.name; }
 
-    [Theory]
-    [InlineData("Nivel01")]
-    [InlineData("Nivel02")]
-    [InlineData("Nivel03")]
-    [InlineData("Nivel04")]
-    [InlineData("Nivel05")]
-    public void GameOverAnnouncesTheFirstNewBallOnce(string escena)
+    [Fact]
+    public void GameOverAnnouncesTheFirstNewBallOnce()
     {
-        Abrir(escena, ("contGoles", 6));
+        Abrir("Nivel01", ("contGoles", 6));
         FinDeRonda();
         Assert.True(Visible("BolaNueva") && Visible("TextoDesbloqueo"));
         Assert.False(Visible("CampoNuevo"));

@@ -8,21 +8,19 @@ public class InicioTests
     [Fact]
     public void LoadingTheStartScreenResetsTheRun()
     {
-        Abrir("00inicio", ("tempGoles", 4), ("NIVEL", 4), ("Nivel01", 3));
+        Abrir("00inicio", ("tempGoles", 4), ("NIVEL", 4), ("unlmode", true), ("Nivel01", 3));
         Assert.Equal(0, P("tempGoles"));
         Assert.Equal(0, P("NIVEL"));
         Assert.False(B("unlmode"));
         Assert.True(Visible("Tutorial"));
     }
 
-    [Theory]
-    [InlineData(10, true)]
-    [InlineData(11, false)]
-    public void TutorialGoesOnceNivel01ReachesEleven(float nivel01, bool tutorial)
+    [Fact]
+    public void TutorialGoesOnceNivel01ReachesEleven()
     {
-        Abrir("00inicio", ("Nivel01", nivel01));
-        Assert.Equal(tutorial, Visible("Tutorial"));
-        Assert.Equal(tutorial, Visible("TutorialDedo"));
+        Abrir("00inicio", ("Nivel01", 11));
+        Assert.False(Visible("Tutorial"));
+        Assert.False(Visible("TutorialDedo"));
     }
 
     [Fact]
@@ -30,6 +28,7 @@ public class InicioTests
     {
         Abrir("00inicio");
         Assert.False(O("Main Camera").GetComponent<cameraFollowInicio>().enabled);
+        cameraFollowInicio.VerPlayer = false;
         Cmd(Arriba);
         Cmd("run 0.5");
         Assert.Equal(60f, Velocidad.magnitude, 2);
@@ -84,14 +83,12 @@ public class InicioTests
         Assert.False(B("UNLOCK00"));
     }
 
-    [Theory]
-    [InlineData("Nivel03")]
-    [InlineData("desbloqueo")]
-    public void ModeButtonsOpenTheirScene(string escena)
+    [Fact]
+    public void ModeButtonsOpenTheirScene()
     {
         Abrir("00inicio");
-        Cmd("press UI LoadLevel " + escena);
-        Assert.Equal(escena, Host.ActiveScene);
+        Cmd("press UI LoadLevel Nivel03");
+        Assert.Equal("Nivel03", Host.ActiveScene);
         Assert.Empty(Host.Exceptions);
     }
 

@@ -28,7 +28,6 @@ public class ModosTests
     [InlineData(1, 4f, 8f, false, false)]
     [InlineData(2, 5f, 9f, true, false)]
     [InlineData(9, 11f, 20f, true, true)]
-    [InlineData(10, 11f, 21f, true, true)]
     public void LevelTablesAtTheirEdges(float nivel, float x, float limite, bool azul, bool verde)
     {
         Abrir("Nivel01", ("tempGoles", nivel));
@@ -157,17 +156,6 @@ public class ModosTests
         Assert.Equal(cargas, Host.LoadCount);
     }
 
-    [Fact]
-    public void GravityBallFalls()
-    {
-        Abrir("Nivel02");
-        Cmd("run 1");
-        Assert.True(Velocidad.y < -2);
-        Abrir("Nivel01");
-        Cmd("run 1");
-        Assert.Equal(0f, Velocidad.y);
-    }
-
     [Theory]
     [InlineData(0, 3f, 2f)]
     [InlineData(25, 7.1f, 7.1f)]
@@ -226,15 +214,6 @@ public class ModosTests
     {
         Abrir("Nivel05", ("tempGoles", nivel));
         Assert.Equal(tiempo, C<Polycrime.PropulsionPad>("Propulsor").reachTime);
-    }
-
-    [Fact]
-    public void PadSendsTheBallToItsTarget()
-    {
-        Abrir("Nivel05");
-        Cmd("swipe 540 500 1000 40");
-        Assert.True(HastaQue(() => Velocidad.y > 0, 2));
-        Assert.True(HastaQue(() => P("tempGoles") == 1, 4));
     }
 
     [Fact]

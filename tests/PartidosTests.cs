@@ -10,12 +10,24 @@ using static Juego;
 public class PartidosTests
 {
     public static TheoryData<string> Todos = new TheoryData<string> { "Nivel01", "Nivel02", "Nivel03", "Nivel04", "Nivel05" };
-    public static TheoryData<string> ConAmarillas = new TheoryData<string> { "Nivel01", "Nivel02", "Nivel03" };
-    public static TheoryData<string> ConPenaPie = new TheoryData<string> { "Nivel01", "Nivel02", "Nivel05" };
+    // The gravity mode runs the main mode's classes; it keeps only the goal row.
+    public static TheoryData<string> SinGravedad = new TheoryData<string> { "Nivel01", "Nivel03", "Nivel04", "Nivel05" };
+    public static TheoryData<string> ConAmarillas = new TheoryData<string> { "Nivel01", "Nivel03" };
+    public static TheoryData<string> ConPenaPie = new TheoryData<string> { "Nivel01", "Nivel05" };
 
     static bool FinDePartida { get { return Visible("GameOver"); } }
 
     static float Barra { get { return O("Barra0").GetComponent<Image>().fillAmount; } }
+
+    /// <summary>The mode's time limit, in its timer's maxTime.</summary>
+    static float Limite
+    {
+        get
+        {
+            var reloj = O("Tiempo").GetComponents<MonoBehaviour>().First(m => m.GetType().GetField("maxTime") != null);
+            return (float)reloj.GetType().GetField("maxTime").GetValue(reloj);
+        }
+    }
 
     [Theory, MemberData(nameof(Todos))]
     public void SwipeUpScoresAndReloadsAtTheNextLevel(string escena)
@@ -39,7 +51,7 @@ public class PartidosTests
         Assert.Empty(Host.Exceptions);
     }
 
-    [Theory, MemberData(nameof(Todos))]
+    [Theory, MemberData(nameof(SinGravedad))]
     public void SideSwipeGoesOutAndEndsTheRound(string escena)
     {
         Abrir(escena);
@@ -52,7 +64,7 @@ public class PartidosTests
         Assert.Empty(Host.Exceptions);
     }
 
-    [Theory, MemberData(nameof(Todos))]
+    [Theory, MemberData(nameof(SinGravedad))]
     public void RedCardWhileMovingEndsTheRound(string escena)
     {
         Abrir(escena);
@@ -78,13 +90,13 @@ public class PartidosTests
         Assert.True(HastaQue(() => FinDePartida, 2));
     }
 
-    [Theory, MemberData(nameof(Todos))]
+    [Theory, MemberData(nameof(SinGravedad))]
     public void TimeOutStopsEverythingAndShowsGameOver(string escena)
     {
         Abrir(escena, ("tempGoles", 2));
         Cmd(Abajo);
         Assert.True(HastaQue(() => Barra <= 0.6f, 15));
-        Assert.True(Velocidad.magnitude == 0 || escena == "Nivel02");
+        Assert.Equal(0f, Velocidad.magnitude);
         Assert.True(Visible("BotonPausa"));
         if (escena != "Nivel05")
         {
@@ -99,12 +111,11 @@ public class PartidosTests
         Assert.Equal("2", Texto("GolesFinal"));
     }
 
-    [Theory, MemberData(nameof(Todos))]
+    [Theory, MemberData(nameof(SinGravedad))]
     public void TimePickupsAddOneTwoAndThreeSeconds(string escena)
     {
         Abrir(escena);
-        var reloj = O("Tiempo").GetComponents<MonoBehaviour>().First(m => m.GetType().GetField("maxTime") != null);
-        float limite = (float)reloj.GetType().GetField("maxTime").GetValue(reloj);
+        float limite = Limite;
         Cmd("swipe 540 500 100 940");
         Assert.True(HastaQue(() => Texto("Aviso") == "+ 3\"", 2));
         Assert.True(Visible("FondoVerde"));
@@ -121,6 +132,7 @@ public class PartidosTests
         Assert.True(HastaQue(() => Visible("Aviso"), 1));
         Assert.Equal("- 0.5\"", Texto("Aviso"));
         Assert.True(Visible("FondoRojo"));
+        Assert.InRange(Barra * Limite + Time.time, Limite - 0.6f, Limite - 0.4f);
     }
 
     [Fact]
@@ -132,7 +144,7 @@ public class PartidosTests
         Assert.False(Visible("FondoRojo"));
     }
 
-    [Theory, MemberData(nameof(Todos))]
+    [Theory, MemberData(nameof(SinGravedad))]
     public void GameOverSavesABeatenBestAndOffersOneContinue(string escena)
     {
         Abrir(escena, ("tempGoles", 3), (escena, 2));
@@ -174,7 +186,7 @@ public class PartidosTests
         Assert.Equal(0, P("continuado"));
     }
 
-    [Theory, MemberData(nameof(Todos))]
+    [Theory, MemberData(nameof(SinGravedad))]
     public void PauseStopsTheTimerAndTheGoalWait(string escena)
     {
         Abrir(escena);

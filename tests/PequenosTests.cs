@@ -1,126 +1,72 @@
 using System.Linq;
 using UnityEngine;
-using UnityEngine.SceneManagement;
 using UnityEngine.UI;
 using Xunit;
+using static Esperas;
+using static Juego;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
-// Jobs 25-28: the small components, each on an object of a plain scene, frames run through the host.
+// Jobs 25-28: the small components where the example places them, in the start screen "00inicio".
 public class PequenosTests
 {
-    static T Poner<T>(string nombre, System.Action<T> wire = null) where T : Component
-    {
-        var go = new GameObject(nombre);
-        T c = go.AddComponent<T>();
-        wire?.Invoke(c);
-        return c;
-    }
-
-    static void Escena(System.Action construir)
-    {
-        Host.Reset();
-        Host.RegisterScene("prueba", construir);
-        Host.RegisterScene("otra", () => { });
-        Host.Load("prueba");
-    }
-
     [Fact]
     public void RandomLooksPickAColourOrClearAndOneObject()
     {
-        Color rojo = new Color(1, 0, 0);
-        RandomColorSprite sprite = null; RandomColorParticle particula = null;
-        GameObject[] objs = null;
-        Escena(() =>
-        {
-            sprite = Poner<RandomColorSprite>("s", c => { c.colors = new[] { rojo }; c.invisibleProbability = 0; });
-            particula = Poner<RandomColorParticle>("p", c => { c.gameObject.AddComponent<ParticleSystem>(); c.colors = new[] { rojo }; c.invisibleProbability = 100; });
-            objs = new[] { new GameObject("a"), new GameObject("b"), new GameObject("c") };
-            Poner<RandomGameObjet>("r", c => c.gameoBbbb = objs);
-        });
-        Host.RunFrames(1);
-        Assert.Equal(rojo, sprite.GetComponent<Image>().color);
-        Assert.Equal(Color.clear, particula.GetComponent<ParticleSystem>().main.startColor);
-        Assert.Single(objs, o => o.activeSelf);
+        Abrir("00inicio");
+        var colores = Armado.Colores(3).Append(Color.clear).ToArray();
+        Assert.Contains(O("FondoColor").GetComponent<Image>().color, colores);
+        Assert.Contains(O("Chispas").GetComponent<ParticleSystem>().main.startColor, colores);
+        Assert.Single(new[] { "VarianteA", "VarianteB", "VarianteC" }, Visible);
         Assert.Empty(Host.Exceptions);
     }
 
     [Fact]
     public void MoversMoveTurnSwayDriftAndChase()
     {
-        SimpleMover mover = null; SimpleRotater rot = null; moverUI ui = null; Drifter drift = null; guanteAI guante = null;
-        Escena(() =>
-        {
-            mover = Poner<SimpleMover>("m", c => c.move = new Vector3(6, 0, 0));
-            rot = Poner<SimpleRotater>("r", c => c.ROT = new Vector3(0, 0, 90));
-            ui = Poner<moverUI>("u", c => { c.delta = 2; c.speed = 2; });
-            drift = Poner<Drifter>("d", c => c.gameObject.AddComponent<Rigidbody>());
-            var bola = new GameObject("bola") { tag = "Player" };
-            bola.transform.position = new Vector3(10, 0, 0);
-            guante = Poner<guanteAI>("g", c => c.gameObject.AddComponent<Rigidbody2D>().gravityScale = 0);
-        });
-        Host.RunSeconds(1);
-        Assert.InRange(mover.transform.position.x, 5.8f, 6.2f);
-        Assert.InRange(rot.transform.localEulerAngles.z, 88f, 92f);
-        Assert.InRange(ui.transform.position.x, -2f, 2f);
-        Assert.NotEqual(0f, ui.transform.position.x);
-        Assert.NotEqual(Vector3.zero, drift.transform.position);
-        Assert.InRange(guante.transform.position.x, 5f, 10.5f);
+        Abrir("00inicio");
+        Vector3 balon = Balon.transform.position;
+        float guante = Vector3.Distance(O("GuanteAI").transform.position, balon);
+        Cmd("run 1");
+        Assert.InRange(O("Nube").transform.position.x, -58.2f, -57.8f);
+        Assert.InRange(O("Estrella").transform.localEulerAngles.z, 44f, 46f);
+        Assert.InRange(O("Titulo").transform.position.x, -3f, 3f);
+        Assert.NotEqual(0f, O("Titulo").transform.position.x);
+        Assert.NotEqual(Vector3.zero, O("Globo").transform.position);
+        Assert.InRange(Vector3.Distance(O("GuanteAI").transform.position, balon), guante * 0.1f, guante * 0.2f);
         Assert.Empty(Host.Exceptions);
     }
 
     [Fact]
-    public void ClickPushesBodiesAwayWeakerWithDistanceAndNoneBeyondRadius()
+    public void ClickPushesTheBallAwayWeakerWithDistanceAndNoneBeyondRadius()
     {
-        Rigidbody2D cerca = null, lejos = null, fuera = null;
-        Escena(() =>
+        // The ball stands 40 units below the screen's centre; the explosion's radius is 60.
+        float Empuje(int y)
         {
-            var cam = new GameObject("cam") { tag = "MainCamera" };
-            cam.AddComponent<Camera>().orthographicSize = 120;
-            Rigidbody2D Cuerpo(float x) { var g = new GameObject("b" + x); g.transform.position = new Vector3(x, 0, 0); var rb = g.AddComponent<Rigidbody2D>(); rb.gravityScale = 0; return rb; }
-            cerca = Cuerpo(10); lejos = Cuerpo(30); fuera = Cuerpo(60);
-            Poner<ExplosionAtMouseclick>("e", c => { c.force = 1000; c.radius = 50; });
-        });
-        Host.RunFrames(1);
-        Host.Click(Screen.width / 2f, Screen.height / 2f);
-        Assert.True(cerca.velocity.x > lejos.velocity.x && lejos.velocity.x > 0);
-        Assert.Equal(0f, fuera.velocity.x);
+            Abrir("00inicio");
+            Cmd("click 540 " + y);
+            Assert.True(Velocidad.y <= 0);
+            return Velocidad.magnitude;
+        }
+        float cerca = Empuje(800), lejos = Empuje(960);
+        Assert.True(cerca > lejos && lejos > 0);
+        Assert.Equal(0f, Empuje(1200));
     }
 
     [Fact]
     public void CleanUpAndShowOnEnable()
     {
-        GameObject victima = null, temporal = null; Canvas canvas = null; Animation roja = null, ad = null;
-        Escena(() =>
-        {
-            var trampa = Poner<destruir>("trampa").gameObject;
-            trampa.AddComponent<BoxCollider2D>().isTrigger = true;
-            victima = new GameObject("victima");
-            victima.AddComponent<Rigidbody2D>().gravityScale = 0;
-            victima.AddComponent<CircleCollider2D>();
-            victima.transform.position = new Vector3(5, 0, 0);
-            temporal = new GameObject("temporal");
-            Object.DontDestroyOnLoad(temporal);
-            temporal.AddComponent<DestruirXseg>();
-            canvas = Poner<Canvas>("canvas", c => c.enabled = false);
-            canvas.gameObject.AddComponent<UIActivar>();
-            roja = Poner<Animation>("roja");
-            roja.gameObject.AddComponent<emepezaRoja>().anim = roja;
-            ad = Poner<Animation>("ad");
-            ad.gameObject.AddComponent<ADtoContinue>();
-        });
-        Assert.True(canvas.enabled);
-        victima.GetComponent<Rigidbody2D>().velocity = new Vector2(-100, 0);
-        Host.RunFrames(10);
-        Assert.True(victima == null);
-        roja.gameObject.SetActive(false); roja.gameObject.SetActive(true);
-        ad.gameObject.SetActive(false); ad.gameObject.SetActive(true);
-        Assert.Equal(2, roja.vecesPlay);
-        Assert.Equal("aniCirclw", ad.ultimoClip);
-        Assert.Equal(2, ad.vecesPlay);
-        SceneManager.LoadScene("otra");
-        Host.RunFrames(1);
-        Assert.True(temporal == null);
-        Assert.Empty(Host.Exceptions);
+        Abrir("00inicio");
+        Assert.True(O("Temporal") == null);
+        Assert.True(O("Lienzo").GetComponent<Canvas>().enabled);
+        var roja = O("TarjetaAnimada");
+        var ad = O("AnuncioAnimado");
+        roja.SetActive(false); roja.SetActive(true);
+        ad.SetActive(false); ad.SetActive(true);
+        Assert.Equal(2, roja.GetComponent<Animation>().vecesPlay);
+        Assert.Equal("aniCirclw", ad.GetComponent<Animation>().ultimoClip);
+        Assert.Equal(2, ad.GetComponent<Animation>().vecesPlay);
+        Cmd("swipe 540 900 140 500");
+        Assert.True(HastaQue(() => Balon == null, 3));
     }
 }
