@@ -75,7 +75,8 @@ public static class Program
 
     /// <summary>
     /// An active object on one line, with what the screen shows of it (a sprite's place, turn, picture
-    /// and colour, an image's colour; the main camera's place and size), then its active children one step in.
+    /// and colour, an image's colour; the main camera's place and size), then its active children one
+    /// step in.
     /// </summary>
     static void Objeto(System.Text.StringBuilder s, GameObject go, int hondo)
     {

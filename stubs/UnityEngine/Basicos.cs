@@ -26,7 +26,7 @@ namespace UnityEngine
         internal static void Reiniciar() { tiempo = tiempoReal = 0; timeScale = 1f; enPasoFijo = false; }
     }
 
-    public enum KeyCode { None = 0, Escape = 27 }
+    public enum KeyCode { Escape = 27 }
 
     public static class Input
     {
