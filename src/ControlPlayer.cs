@@ -343,7 +343,11 @@ public class ControlPlayer : MonoBehaviour
             RandomRotationInv.activo = false;
             RandomRotation.activo = false;
 
-            Destroy(GameObject.FindGameObjectWithTag("fuera"));
+            foreach (var item in fueras)
+            {
+                Destroy(item);
+            }
+            Destroy(lineaGol);
             // parar camara al recibir red
             UIm.pararCamera();
 
@@ -353,8 +357,7 @@ public class ControlPlayer : MonoBehaviour
 
             Destroy(other.gameObject);
 
-            // A ball already at rest skips the red-card end. With no velocity, the shot is not
-            // closed here.
+            // A moving ball is stopped here. Moving or at rest, the red card ends the shot.
             if (veloc.velocity.magnitude != 0)
             {
 
@@ -363,11 +366,11 @@ public class ControlPlayer : MonoBehaviour
 
 
             veloc.velocity = Vector3.zero;
+
+            }
             UIm.TarjetaRoja.SetActive(true);
 
             Timing.RunCoroutine(tarRoja());
-
-            }
         }
 
         if (other.gameObject.tag == "taAmarilla")
@@ -385,7 +388,13 @@ public class ControlPlayer : MonoBehaviour
             {
                 UIm.TarjetaRojaAni.SetActive(true);
 
-                Destroy(GameObject.FindGameObjectWithTag("fuera"));
+                limiteTiempo.Parar = false;
+
+                foreach (var item in fueras)
+                {
+                    Destroy(item);
+                }
+                Destroy(lineaGol);
 
                 RandomRotationInv.activo = false;
                 RandomRotation.activo = false;

@@ -217,9 +217,8 @@ public class ControlPlayerPenalties : MonoBehaviour {
             veloc.velocity = Vector3.zero;
         }
 
-        // The red card only shows its image and schedules game over while the ball still moves. A
-        // ball already stopped gets the whistle and the cleanup but no game-over coroutine from
-        // here.
+        // The red card stops a moving ball, then shows its image and schedules game over, whether
+        // the ball was moving or already stopped.
         if (other.gameObject.tag == "taRoja"){
             if(limiteTiempoPenalti.Parar == true)
             {
@@ -228,7 +227,11 @@ public class ControlPlayerPenalties : MonoBehaviour {
             SOpitidofin.Play();
             RandomRotationInv.activo = false;
             RandomRotation.activo = false;
-            Destroy(GameObject.FindGameObjectWithTag("fuera"));
+            foreach (GameObject fuera in fueras)
+            {
+                Destroy(fuera);
+            }
+            Destroy(lineaGol);
             UIm.pararCamera();
             fingerGO.SetActive(false);
             animaGuante();
@@ -239,9 +242,9 @@ public class ControlPlayerPenalties : MonoBehaviour {
 				
 				UIm.pararCamera();
 				veloc.velocity = Vector3.zero;
-                UIm.TarjetaRoja.SetActive(true);
-                Timing.RunCoroutine(tarRoja());
             }
+            UIm.TarjetaRoja.SetActive(true);
+            Timing.RunCoroutine(tarRoja());
             }
         if (other.gameObject.tag == "crono1")
         {

@@ -209,8 +209,8 @@ public class ControlPlayerShoot : MonoBehaviour
             veloc.velocity = Vector3.zero;
         }
 
-        // The game-over coroutine is scheduled only when the ball is still moving at the moment of
-        // contact.
+        // A ball still moving at the moment of contact is stopped; either way the game-over
+        // coroutine is scheduled.
         if (other.gameObject.tag == "taRoja"){
             if (limiteTiempoShoot.Parar == true)
             {
@@ -219,7 +219,11 @@ public class ControlPlayerShoot : MonoBehaviour
             SOpitidofin.Play();
             RandomRotationInv.activo = false;
             RandomRotation.activo = false;
-            Destroy(GameObject.FindGameObjectWithTag("fuera"));
+            foreach (GameObject fuera in fueras)
+            {
+                Destroy(fuera);
+            }
+            Destroy(lineaGol);
             UIm.pararCamera();
             fingerGO.SetActive(false);
             animaGuante();
@@ -229,9 +233,9 @@ public class ControlPlayerShoot : MonoBehaviour
 				
 				UIm.pararCamera();
 				veloc.velocity = Vector3.zero;
-                UIm.TarjetaRoja.SetActive(true);
-                Timing.RunCoroutine(tarRoja());
             }
+            UIm.TarjetaRoja.SetActive(true);
+            Timing.RunCoroutine(tarRoja());
         }
 
         // First yellow: stops the ball and shows the yellow-card UI. Second yellow: runs the
@@ -249,7 +253,12 @@ public class ControlPlayerShoot : MonoBehaviour
             if (tarAmarilla)
             {
                 UIm.TarjetaRojaAni.SetActive(true);
-                Destroy(GameObject.FindGameObjectWithTag("fuera"));
+                limiteTiempoShoot.Parar = false;
+                foreach (GameObject fuera in fueras)
+                {
+                    Destroy(fuera);
+                }
+                Destroy(lineaGol);
                 RandomRotationInv.activo = false;
                 RandomRotation.activo = false;
                 UIm.pararCamera();

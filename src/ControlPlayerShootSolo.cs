@@ -229,20 +229,24 @@ public class ControlPlayerShootSolo : MonoBehaviour
 			animaGuante();
 			RandomRotationInv.activo = false;
 			RandomRotation.activo = false;
-			Destroy(GameObject.FindGameObjectWithTag("fuera"));
+			foreach (var fuera in fueras)
+			{
+				Destroy(fuera);
+			}
+			Destroy(lineaGol);
 			UIm.pararCamera();
 			fingerGO.SetActive(false);
 			Destroy(other.gameObject);
-			// The red-card panel and the delayed game over only appear if the glove is still
-			// moving when it reaches the card.
+			// A moving glove is stopped here; moving or at rest, the red-card panel and the delayed
+			// game over follow.
 			if (veloc.velocity.magnitude != 0)
 			{
 				UIm.pararCamera();
 				veloc.velocity = Vector3.zero;
-				UIm.TarjetaRoja.SetActive(true);
-				Timing.RunCoroutine(tarRoja());
 
 			}
+			UIm.TarjetaRoja.SetActive(true);
+			Timing.RunCoroutine(tarRoja());
 
 		}
 
@@ -258,7 +262,12 @@ public class ControlPlayerShootSolo : MonoBehaviour
 			if (tarAmarilla)
 			{
 				UIm.TarjetaRojaAni.SetActive(true);
-				Destroy(GameObject.FindGameObjectWithTag("fuera"));
+				limiteTiempoShootSolo.Parar = false;
+				foreach (var fuera in fueras)
+				{
+					Destroy(fuera);
+				}
+				Destroy(lineaGol);
 				RandomRotationInv.activo = false;
 				RandomRotation.activo = false;
 				UIm.pararCamera();

@@ -1,6 +1,6 @@
 using UnityEngine;
 
-[RequireComponent(typeof(UnityEngine.UI.Image))]
+[RequireComponent(typeof(ParticleSystem))]
 public class RandomColorParticle : MonoBehaviour {
 	private ParticleSystem spriteRenderer;
 	public Color[] colors;

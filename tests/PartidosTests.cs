@@ -75,6 +75,16 @@ public class PartidosTests
         Assert.False(Visible("TarjetaRoja"));
     }
 
+    [Theory, MemberData(nameof(SinGravedad))]
+    public void RedCardMeetingABallAtRestEndsTheRound(string escena)
+    {
+        Abrir(escena);
+        Cmd("run 0.5");
+        O("TarjetaRojaCampo").transform.position = Balon.transform.position;
+        Assert.True(HastaQue(() => Visible("TarjetaRoja"), 1));
+        Assert.True(HastaQue(() => FinDePartida, 2));
+    }
+
     [Theory, MemberData(nameof(ConAmarillas))]
     public void FirstYellowOnlyStopsTheBallTheSecondEndsTheRound(string escena)
     {
@@ -82,12 +92,16 @@ public class PartidosTests
         Cmd(Izquierda);
         Assert.True(HastaQue(() => Visible("Amarilla"), 2));
         Assert.Equal(0f, Velocidad.magnitude);
-        Cmd("run 3");
+        // The second yellow comes just before time-out: the round still ends once, keeping the continue.
+        Assert.True(HastaQue(() => Barra * Limite < 1.2f, 12));
         Assert.False(FinDePartida);
         Assert.False(Visible("TarjetaRojaAni"));
         Cmd(Arriba);
         Assert.True(HastaQue(() => Visible("TarjetaRojaAni"), 2));
         Assert.True(HastaQue(() => FinDePartida, 2));
+        Cmd("run 2");
+        Assert.True(Visible("Continuar"));
+        Assert.Equal(1, P("continuado"));
     }
 
     [Theory, MemberData(nameof(SinGravedad))]
