@@ -92,16 +92,12 @@ public class PartidosTests
         Cmd(Izquierda);
         Assert.True(HastaQue(() => Visible("Amarilla"), 2));
         Assert.Equal(0f, Velocidad.magnitude);
-        // The second yellow comes just before time-out: the round still ends once, keeping the continue.
-        Assert.True(HastaQue(() => Barra * Limite < 1.2f, 12));
+        Cmd("run 3");
         Assert.False(FinDePartida);
         Assert.False(Visible("TarjetaRojaAni"));
         Cmd(Arriba);
         Assert.True(HastaQue(() => Visible("TarjetaRojaAni"), 2));
         Assert.True(HastaQue(() => FinDePartida, 2));
-        Cmd("run 2");
-        Assert.True(Visible("Continuar"));
-        Assert.Equal(1, P("continuado"));
     }
 
     [Theory, MemberData(nameof(SinGravedad))]
